@@ -277,8 +277,8 @@ public class HexFile
                 if (DependTempAddr3 != temp2)
                 {
                     DependTempAddr3 = temp2;
-                    // The 04 record's count is the byte length of temp2, so an 8-digit address
-                    // gives a count of 04, not 02.
+                    // The 04 record's count is the byte length of temp2, 02 for the four upper
+                    // digits of an 8-digit address.
                     txt1 = string.Format("{0:X02}", temp2.Length / 2) + "000004" + temp2;
                     Addr3 = 0;
                     for (int i = 0; i < txt1.Length / 2; i++)
@@ -300,7 +300,7 @@ public class HexFile
                     {
                         DependTempAddr3 = temp2;
                         n = 2 * ((temp2.Length + 1) / 2);
-                        temp2 = ("0000" + temp2).Substring(0, n);
+                        temp2 = ("0000" + temp2).Substring(temp2.Length + 4 - n);
                         txt1 = string.Format("{0:X02}", temp2.Length / 2) + "000004" + temp2;
                         Addr3 = 0;
                         for (int i = 0; i < txt1.Length / 2; i++)
@@ -318,8 +318,8 @@ public class HexFile
                     n = remain.Length / 2;
                     Addr3 = Convert.ToInt32(temp1, 16);
                     // Data that runs past offset 0xFFFF is cut at the boundary. The upper address
-                    // is incremented and reformatted to eight digits, so an 04 record is emitted
-                    // for the rest.
+                    // is incremented and reformatted to four digits, so an 04 record is emitted
+                    // for the rest, which starts at offset 0000.
                     if ((n + Addr3) > 0x10000)
                     {
                         RecordStr = remain.Substring(0, (0x10000 - Addr3) * 2);
@@ -327,7 +327,7 @@ public class HexFile
                         n = 2 * ((temp2.Length + 1) / 2);
                         Addr3 = Convert.ToInt32(temp2, 16);
                         Addr3++;
-                        temp2 = string.Format("{0:X08}", Addr3);
+                        temp2 = string.Format("{0:X04}", Addr3);
                     }
                     else
                     {
@@ -356,7 +356,7 @@ public class HexFile
                             {
                                 txt1 = string.Format("{0:X02}", (RecordStr.Length / 2)) + temp1 + "00" + (RecordStr);
                                 len = Addr3 + n;
-                                temp1 = string.Format("{0:X04}", len);
+                                temp1 = string.Format("{0:X04}", len & 0xFFFF);
                                 RecordStr = "";
                             }
 

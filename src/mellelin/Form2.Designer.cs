@@ -177,7 +177,6 @@ namespace mellelin
             this.digs.ShowText = "0    ";
             this.digs.Size = new System.Drawing.Size(375, 108);
             this.digs.TabIndex = 3;
-            this.digs.Visible = false;
             // 
             // groupBox1
             // 

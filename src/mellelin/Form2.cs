@@ -401,7 +401,6 @@ namespace mellelin
                     // StopBits.None is 0, so the index is shifted by one: "1" gives One, "2" gives
                     // Two, "1.5" gives OnePointFive.
                     sp.StopBits = (System.IO.Ports.StopBits)(this.cbo_StopBits.SelectedIndex + 1); //停止位(多一个0)
-                    sp.ReceivedBytesThreshold = 1;  //输入队列
                     // The read timeout is 1 ms. Callers poll BytesToRead instead of blocking in
                     // Read.
                     sp.ReadTimeout = 1;             //接收超时
@@ -1408,7 +1407,7 @@ namespace mellelin
         {
             // val counts up once per 10 ms tick and goes back to 0 once it leaves the display's
             // range. For 4 digits that is 0..9999.
-            if (isinrange(digs.DigitNumber, val++) == 0)
+            if (isinrange(digs.DigitNumber, ++val) == 0)
             {
                 this.val = 0;
             }
