@@ -10,7 +10,8 @@ mkdir -p "$work"
 gcc -shared -fPIC -O2 -o "$work/ptyserial.so" "$stubs/ptyserial.c" -ldl
 dotnet build "$stubs/LedModule/LedModule.csproj" -o "$work/bin" -v q -nologo >/dev/null
 export LED_MODULE_LOG=$work/module.log
-rm -f /dev/ttyACM0 "$work/module-end" "$LED_MODULE_LOG"
+rm -f "$work/module-end" "$LED_MODULE_LOG"
+[ ! -L /dev/ttyACM0 ] || rm /dev/ttyACM0
 socat pty,link=/dev/ttyACM0,raw,echo=0 pty,link="$work/module-end",raw,echo=0 &
 socat_pid=$!
 trap 'kill $module_pid $socat_pid 2>/dev/null || true' EXIT
