@@ -7,7 +7,6 @@
 // Usage: LedModule <pty> <address> <model> <baud index> <brightness>
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
