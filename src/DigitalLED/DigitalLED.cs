@@ -845,9 +845,9 @@ namespace DigitalLED
             for (int i = 0, j = 0; i < showText.Length; i++)
             {
                 // Once every cell is used, the loop stops at the first character that is not a
-                // dot. A dot right after the last digit is still let through so it can join that
-                // digit's cell.
-                if (j >= sizeRect.Length && showText.ToCharArray()[i] != '.')
+                // dot joining the last digit's cell: only one dot right after that digit is let
+                // through, and a second dot, which would need a cell of its own, stops it.
+                if (j >= sizeRect.Length && (showText.ToCharArray()[i] != '.' || i == 0 || showText.ToCharArray()[i - 1] == '.'))
                 {
                     break;
                 }

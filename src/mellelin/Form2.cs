@@ -810,7 +810,6 @@ namespace mellelin
                 // the last character sets the digit count. For example LED_054 gives size 3 and 4
                 // digits.
                 temp = Convert.ToInt32(this.cbo_xinghao.Text.Substring(this.cbo_xinghao.Text.Length - 2, 1));
-                digs.Visible = false;
                 if ((temp >= 3) && (temp <= 8))
                 {
                     if (temp == 3) digs.LEDSize = 1;
@@ -1278,7 +1277,7 @@ namespace mellelin
                     else
                     {
                         this.toolStripStatusLabel1.ForeColor = Color.Red;
-                        this.toolStripStatusLabel1.Text = "数值超过数码管" + this.cbo_xinghao.SelectedItem.ToString() + "显示范围！";
+                        this.toolStripStatusLabel1.Text = "数值超过数码管" + this.cbo_xinghao.Text + "显示范围！";
                     }
                 }
                 else if (ret == -1)/*端口打开失败*/

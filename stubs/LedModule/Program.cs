@@ -127,7 +127,7 @@ class LedModule
         if (f[1] == 0x06)
         {
             regs[start & 0xFF] = (ushort)count;
-            Console.WriteLine(seen + $"write 0x{start:X4} = 0x{count:X4}" + Show(start));
+            Console.WriteLine(seen + $"write 0x{start:X4} = 0x{count:X4}" + Show(start, 1));
             if (address != 0) Send(f.Take(6).ToArray(), address);
             return;
         }
@@ -135,12 +135,12 @@ class LedModule
         {
             regs[(start + i) & 0xFF] = (ushort)(f[7 + 2 * i] << 8 | f[8 + 2 * i]);
         }
-        Console.WriteLine(seen + $"write 0x{start:X4} x{count}" + Show(start));
+        Console.WriteLine(seen + $"write 0x{start:X4} x{count}" + Show(start, count));
         Send(f.Take(6).ToArray(), address);
     }
 
-    // What the module shows after a write to reg, as its display text.
-    string Show(int reg)
+    // What the module shows after a write of count registers from reg, as its display text.
+    string Show(int reg, int count)
     {
         if (reg == 0x00 || reg == 0x04)
         {
@@ -154,7 +154,8 @@ class LedModule
         }
         else if (reg == 0x90)
         {
-            display = Point(regs[0x91] | regs[0x92] << 16, regs[0x90]);
+            // Two registers carry a signed 16-bit value, three a 32-bit one.
+            display = Point(count < 3 ? (short)regs[0x91] : regs[0x91] | regs[0x92] << 16, regs[0x90]);
         }
         else
         {

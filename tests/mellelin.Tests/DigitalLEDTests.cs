@@ -27,6 +27,9 @@ public class DigitalLEDTests
             Assert.True(lit[0] > 3 * lit[1] && lit[1] > 0, string.Join(",", lit));
             Assert.Equal(0, lit[2] + lit[3]);
             Assert.True(Lit(digs, shot, "8   ", Color.Red)[0] < lit[0]);
+            // A second point after the last cell has no cell to go in: it is dropped, the first is lit.
+            int[] digits = Lit(digs, shot, "1234", Color.Red);
+            Assert.True(Lit(digs, shot, "1234..", Color.Red)[3] > digits[3]);
             digs.LEDOnColor = Color.Lime;
             Assert.Equal(lit[1], Lit(digs, shot, "11  ", Color.Lime)[1]);
             digs.SegmentThick = DigitalLED.DigitalLED.Thickness.Fat;

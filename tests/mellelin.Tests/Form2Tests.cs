@@ -24,14 +24,27 @@ public class Form2Tests
     [Fact]
     public void ModelSetsDigitSizeAndCountCentred() => Ui.Run(() =>
     {
-        using (var w = new Window("LED_083"))
+        using (var w = new Window("LED_034"))
         {
             var digs = w.Form.Field<DigitalLED.DigitalLED>("digs");
             var box = w.Form.Field<GroupBox>("groupBox2");
+            w.Form.Field<ComboBox>("cbo_xinghao").SelectedItem = "LED_084";
             Assert.Equal(4, digs.LEDSize);
-            Assert.Equal(3, digs.DigitNumber);
+            Assert.Equal(4, digs.DigitNumber);
             Assert.Equal(new Point((box.Width - digs.Width) / 2, (box.Height - digs.Height) / 2), digs.Location);
             Assert.True(digs.Visible);
+            // The grown preview is drawn in full on screen: segments light below LED_034's old height.
+            Application.DoEvents();
+            digs.ShowText = "8.8.8.8.";
+            using (var shot = new Bitmap(digs.Width, digs.Height))
+            {
+                using (var g = Graphics.FromImage(shot)) g.CopyFromScreen(digs.PointToScreen(Point.Empty), Point.Empty, shot.Size);
+                var low = new int[4];
+                for (int x = 0; x < shot.Width; x++)
+                    for (int y = shot.Height / 2; y < shot.Height; y++)
+                        if (shot.GetPixel(x, y).ToArgb() == Color.Red.ToArgb()) low[x * 4 / shot.Width]++;
+                Assert.All(low, n => Assert.True(n > 0, string.Join(",", low)));
+            }
         }
     });
 
@@ -285,6 +298,18 @@ public class Form2Tests
             Assert.Equal("写入成功", w.Form.Status());
             Assert.Equal("9.999", w.Form.Preview());
             Assert.Contains("write 0x0090 x2, display \"9.999\"", log.Since());
+        }
+    });
+
+    [Fact]
+    public void ModbusWriteValueWithPointOutOfRangeIsRefused() => Ui.Run(() =>
+    {
+        using (var w = new Window())
+        {
+            w.Form.Field<TextBox>("textBox_RTU4").Text = "0000 86A0 0001";
+            w.Form.Press("button16");
+            Assert.Equal("数值超过数码管显示范围！", w.Form.Status());
+            Assert.Equal(Color.Red, w.Form.Field<ToolStripStatusLabel>("toolStripStatusLabel1").ForeColor);
         }
     });
 
