@@ -110,16 +110,17 @@ public class HexFile
                     {
                         txt += xx[i].Remove(0, 12);
                     }
-                    else if (Addr1 + num1 + distance < Addr2)
+                    else if ((Addr1 + num1 + distance < Addr2) || (Addr1 + num1 > Addr2))
                     {
+                        // A piece that starts before the previous one ended, from overlapping
+                        // blocks, also goes on a new line at its own address.
                         txt = txt + "\r\n" + xx[i];
                     }
                     else
                     {
                         // Gaps of up to distance bytes are filled with fill, once per missing
                         // byte. For example, an end of 0x100 with the next block at 0x103 appends
-                        // fill three times. A negative gap, from overlapping blocks, never reaches
-                        // zero in this loop.
+                        // fill three times.
                         num = Addr2 - Addr1 - num1;
                         while ((num--) != 0)
                         {
@@ -200,11 +201,10 @@ public class HexFile
                         }
 
                         txt = txt + record.data;
-                        // This is the expected address of the next contiguous record. It is not
-                        // zero-padded, so for example "0FF0" plus 0x10 becomes "1000", but "0000"
-                        // plus 0x10 becomes "10". In the second case the next "0010" record no
-                        // longer matches and opens a new block.
-                        addr = Convert.ToString(Convert.ToInt32(addr, 16) + Convert.ToInt32(record.length, 16), 16);
+                        // This is the expected address of the next contiguous record, zero-padded
+                        // to four digits, so "0000" plus 0x10 becomes "0010" and the next "0010"
+                        // record is appended to the same block.
+                        addr = (Convert.ToInt32(addr, 16) + Convert.ToInt32(record.length, 16)).ToString("x4");
                         break;
                     }
                 case "01":

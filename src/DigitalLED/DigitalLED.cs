@@ -53,12 +53,15 @@ namespace DigitalLED
                     sizeRect[i] = new Rectangle(minWidth * sizeValue * i, 0, minWidth * sizeValue, minHeight * sizeValue);
                 }
 
-                // A new Graphics is taken because the resize changes the drawing surface. It is
-                // cleared before repainting so old segments outside the new layout do not remain.
+                // A new Graphics is taken because the resize changes the drawing surface, and the
+                // old one is released. It is cleared before repainting so old segments outside the
+                // new layout do not remain.
+                canvas.Dispose();
                 canvas = CreateGraphics();
                 canvas.Clear(BackColor);
-                // Passing null is allowed because OnPaint never reads its argument. Drawing
-                // happens right away through canvas, not through the normal invalidate cycle.
+                // Passing null is allowed because OnPaint draws without its argument and passes
+                // only a real one on to the Paint handlers. Drawing happens right away through
+                // canvas, not through the normal invalidate cycle.
                 OnPaint(null);
             }
         }
@@ -108,7 +111,7 @@ namespace DigitalLED
             set
             {
                 // The cell rectangles are rebuilt before Height and Width are set, and the
-                // Graphics is taken again after the resize.
+                // Graphics is released and taken again after the resize.
                 sizeValue = value;
                 for (int i = 0; i < digitNumber; i++)
                 {
@@ -117,6 +120,7 @@ namespace DigitalLED
 
                 Height = minHeight * sizeValue ;
                 Width = minWidth * sizeValue * digitNumber ;
+                canvas.Dispose();
                 canvas = CreateGraphics();
                 canvas.Clear(BackColor);
                 OnPaint(null);
@@ -334,6 +338,7 @@ namespace DigitalLED
                     canvas.FillEllipse(b, new Rectangle(rect.Left + unitWidth * 10, unitHeight * 16, unitWidth * 2 -offset, unitHeight * 2 -offsetH));
                     break;
             }
+            b.Dispose();
         }
         /// <summary>
         /// 画一个数码管符号
@@ -832,9 +837,12 @@ namespace DigitalLED
         /// <param name="e"></param>
         protected override void OnPaint(PaintEventArgs e)
         {
+            // Paint handlers are raised for a real paint; the setters call this with null.
+            if (e != null) base.OnPaint(e);
             // The text is padded with spaces up to the digit count so that every cell gets drawn,
-            // with unused trailing cells shown fully unlit. This appends to the stored field
-            // itself, so ShowText reads back longer than it was set, and a null text throws here.
+            // with unused trailing cells shown fully unlit. A copy is padded, so ShowText reads
+            // back as it was set, and a null text shows every cell unlit.
+            string showText = this.showText ?? "";
             while (showText.Length < digitNumber)
             {
                 showText += ' ';

@@ -640,6 +640,8 @@ namespace mellelin
             else { ret = -1; }
             if (ret == 0)
             {
+                ret = -3;
+
                 UInt32 timeout;
                 if (sp.BaudRate <= 4800)
                 { timeout = (UInt32)(32000 / (sp.BaudRate / 10)); }
@@ -671,12 +673,6 @@ namespace mellelin
                 }
                 sp.DiscardInBuffer();
                 sp.Close();
-                // -3 is set after the loop here, unlike the single-register functions. A frame
-                // that comes in exactly on the last poll is therefore still reported as a timeout.
-                if (timeout == 0)
-                {
-                    ret = -3;
-                }
             }
             return ret;
         }
@@ -1215,7 +1211,8 @@ namespace mellelin
                 return;
             }
             byte[] send = strToToHexByte(this.textBox_RTU4.Text);
-            if ((this.textBox_RTU4.Text.Replace(" ", "").Length % 2 == 0) && (send.Length % 2 == 0))
+            // The value needs the point register and at least one value register after it.
+            if ((this.textBox_RTU4.Text.Replace(" ", "").Length % 2 == 0) && (send.Length % 2 == 0) && (send.Length >= 4))
             {
                 int ret = rtu_write_regs(((int)this.numericUpDown_addr.Value), 0x90, send.Length / 2, send);
                 textBox_send.Text = byteToHexStr(rtu_msg_send, send.Length + 9); 

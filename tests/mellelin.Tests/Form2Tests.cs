@@ -310,6 +310,10 @@ public class Form2Tests
             w.Form.Press("button16");
             Assert.Equal("数值超过数码管显示范围！", w.Form.Status());
             Assert.Equal(Color.Red, w.Form.Field<ToolStripStatusLabel>("toolStripStatusLabel1").ForeColor);
+            // The point register alone carries no value.
+            w.Form.Field<TextBox>("textBox_RTU4").Text = "0003";
+            w.Form.Press("button16");
+            Assert.Equal("输入数据不合法！", w.Form.Status());
         }
     });
 

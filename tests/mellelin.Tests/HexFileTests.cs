@@ -29,6 +29,7 @@ public class HexFileTests
         Assert.Equal("@0x00000000 0102FF03\r\n@0x00000100 04",
             HexFile.ConnectProTxt("@0x00000100 04@0x00000003 03@0x00000000 0102", "FF", 16));
         Assert.Equal("@0x00000000 01020304", HexFile.ConnectProTxt("@0x00000000 0102\r\n@0x00000002 0304", "FF", 16));
+        Assert.Equal("@0x00000000 01020304\r\n@0x00000002 AABB", HexFile.ConnectProTxt("@0x00000000 01020304@0x00000002 AABB", "FF", 16));
     }
 
     [Fact]
