@@ -43,7 +43,7 @@ public class HexFile
         // 0xF9.
         for (int i = 0; i < (RecordStr.Length - 1) / 2 - 1; i++)
         {
-            num = (int)Convert.ToByte(RecordStr.Substring(i * 2 + 1, 2), 16);
+            num = Convert.ToByte(RecordStr.Substring(i * 2 + 1, 2), 16);
             sum = sum + num;
         }
         sum = (~sum) & 0xff;
@@ -82,39 +82,39 @@ public class HexFile
         txt = SequencenProTxt(txt);
 
         txt = txt.Replace("\r\n", "");
-        string[] xx = txt.Split(new char[] { '@' }, StringSplitOptions.RemoveEmptyEntries);
+        string[] pieces = txt.Split(new char[] { '@' }, StringSplitOptions.RemoveEmptyEntries);
         txt = "";
 
-        if (xx.Length != 0)
+        if (pieces.Length != 0)
         {
             //还原'@'符号
-            for (int i = 0; i < xx.Length; i++)
+            for (int i = 0; i < pieces.Length; i++)
             {
-                xx[i] = "@" + xx[i];
+                pieces[i] = "@" + pieces[i];
             }
-            txt = xx[0];
+            txt = pieces[0];
             //重新连接
-            if (xx.Length > 1)
+            if (pieces.Length > 1)
             {
-                for (int i = 1; i < xx.Length; i++)
+                for (int i = 1; i < pieces.Length; i++)
                 {
                     // The address is characters 3..10, after "@0x". The 12-character prefix "@0x"
                     // + 8 digits + space is stripped when data is joined, so num1 is the data byte
                     // count of the previous piece.
-                    int Addr1 = Convert.ToInt32(xx[i - 1].Substring(3, 8), 16);
-                    int Addr2 = Convert.ToInt32(xx[i].Substring(3, 8), 16);
-                    int num1 = (xx[i - 1].Length - 12) / 2;
-                    // After a join, xx[i-1] still holds only its own piece, so Addr1 + num1 is
+                    int Addr1 = Convert.ToInt32(pieces[i - 1].Substring(3, 8), 16);
+                    int Addr2 = Convert.ToInt32(pieces[i].Substring(3, 8), 16);
+                    int num1 = (pieces[i - 1].Length - 12) / 2;
+                    // After a join, pieces[i-1] still holds only its own piece, so Addr1 + num1 is
                     // where that piece ended. It is not the end of the joined line.
                     if (Addr1 + num1 == Addr2)
                     {
-                        txt += xx[i].Remove(0, 12);
+                        txt += pieces[i].Remove(0, 12);
                     }
                     else if ((Addr1 + num1 + distance < Addr2) || (Addr1 + num1 > Addr2))
                     {
                         // A piece that starts before the previous one ended, from overlapping
                         // blocks, also goes on a new line at its own address.
-                        txt = txt + "\r\n" + xx[i];
+                        txt = txt + "\r\n" + pieces[i];
                     }
                     else
                     {
@@ -126,7 +126,7 @@ public class HexFile
                         {
                             txt = txt + fill;
                         }
-                        txt = txt + xx[i].Remove(0, 12);
+                        txt = txt + pieces[i].Remove(0, 12);
                     }
                 }
             }
@@ -140,16 +140,16 @@ public class HexFile
     /// </summary>
     public static string SequencenProTxt(string txt)
     {
-        string[] xx = txt.Split(new char[] { '@' }, StringSplitOptions.RemoveEmptyEntries);
+        string[] pieces = txt.Split(new char[] { '@' }, StringSplitOptions.RemoveEmptyEntries);
         txt = "";
-        if (xx.Length != 0)
+        if (pieces.Length != 0)
         {
             // Array.Sort orders by string, which matches address order only while every address
             // has the same digit count and case.
-            Array.Sort(xx);
-            for (int i = 0; i < xx.Length; i++)
+            Array.Sort(pieces);
+            for (int i = 0; i < pieces.Length; i++)
             {
-                txt = txt + "@" + xx[i];
+                txt = txt + "@" + pieces[i];
             }
         }
         return txt;
@@ -283,7 +283,7 @@ public class HexFile
                     Addr3 = 0;
                     for (int i = 0; i < txt1.Length / 2; i++)
                     {
-                        n = (int)Convert.ToByte(txt1.Substring(i * 2, 2), 16);
+                        n = Convert.ToByte(txt1.Substring(i * 2, 2), 16);
                         Addr3 = Addr3 + n;
                     }
 
@@ -305,7 +305,7 @@ public class HexFile
                         Addr3 = 0;
                         for (int i = 0; i < txt1.Length / 2; i++)
                         {
-                            n = (int)Convert.ToByte(txt1.Substring(i * 2, 2), 16);
+                            n = Convert.ToByte(txt1.Substring(i * 2, 2), 16);
                             Addr3 = Addr3 + n;
                         }
 
@@ -363,7 +363,7 @@ public class HexFile
                             Addr3 = 0;
                             for (int i = 0; i < txt1.Length / 2; i++)
                             {
-                                n = (int)Convert.ToByte(txt1.Substring(i * 2, 2), 16);
+                                n = Convert.ToByte(txt1.Substring(i * 2, 2), 16);
                                 Addr3 = Addr3 + n;
                             }
 
