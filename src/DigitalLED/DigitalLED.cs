@@ -855,11 +855,11 @@ namespace DigitalLED
                 // Once every cell is used, the loop stops at the first character that is not a
                 // dot joining the last digit's cell: only one dot right after that digit is let
                 // through, and a second dot, which would need a cell of its own, stops it.
-                if (j >= sizeRect.Length && (showText.ToCharArray()[i] != '.' || i == 0 || showText.ToCharArray()[i - 1] == '.'))
+                if (j >= sizeRect.Length && (showText[i] != '.' || i == 0 || showText[i - 1] == '.'))
                 {
                     break;
                 }
-                if (showText.ToCharArray()[i] == '.')
+                if (showText[i] == '.')
                 {
                     // A dot at the very start has no digit before it, so a blank cell is drawn
                     // first and the dot is lit in that same cell.
@@ -874,7 +874,7 @@ namespace DigitalLED
                         // After an ordinary character, j is stepped back to that character's cell
                         // so the dot is added to it. Only segment 7 is repainted, so the digit
                         // drawn there before is kept.
-                        if (showText.ToCharArray()[i - 1] != '.')
+                        if (showText[i - 1] != '.')
                         {
                             j--;
                         }
@@ -893,7 +893,7 @@ namespace DigitalLED
                 {
                     // Characters with no pattern in DrawSegmentDigit, including space, fall
                     // through to its default case and show every segment unlit.
-                    DrawSegmentDigit(sizeRect[j], onColor, offColor, showText.ToCharArray()[i]);
+                    DrawSegmentDigit(sizeRect[j], onColor, offColor, showText[i]);
                     j++;
                 }
             }
