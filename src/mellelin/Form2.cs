@@ -468,7 +468,7 @@ namespace mellelin
                 // Modbus RTU sends the CRC low byte first, so the last byte is the high half: for
                 // a frame ending 84 0A the expected CRC is 0x0A84.
                 msg_crc = ((UInt32)msg[(length - 1)]) << 8;
-                msg_crc += (UInt32)msg[(length - 2)];
+                msg_crc += msg[(length - 2)];
                 if (crc16(msg, length - 2) == msg_crc)
                 { return 0; }
                 else { return 1; }
@@ -689,7 +689,7 @@ namespace mellelin
             // The ASCII reply is not framed, so the code sleeps a fixed time and then takes
             // whatever has arrived. At 9600 baud, 64000/960 = 66 ms. This is computed before the
             // open check, so it uses the port's last baud rate.
-            int timeout = (int)(64000 / (sp.BaudRate / 10));
+            int timeout = 64000 / (sp.BaudRate / 10);
             if (ret == 0)
             {
                 sp.Write(str_send);
@@ -712,7 +712,7 @@ namespace mellelin
 
             // The sleep lets the text leave the UART before Close. At 9600 baud that is 32000/960
             // = 33 ms.
-            int timeout = (int)(32000 / (sp.BaudRate / 10));
+            int timeout = 32000 / (sp.BaudRate / 10);
             if (ret == 0)
             {
                 sp.Write(str);
@@ -772,8 +772,7 @@ namespace mellelin
         {
             // A decimal point shares a digit's cell on the display, so dots do not count toward
             // the width. For example "12.3" has width 3.
-            string str1 = str.Replace(".", "");
-            return str1.Length;
+            return str.Replace(".", "").Length;
         }
         //显示数值是否在范围内
         private int isinrange(int digits, int val)
@@ -1092,7 +1091,7 @@ namespace mellelin
                     str = temp.ToString(); //先显示出来看下
                     if (dot_place != 0)
                     {
-                        if (Convert.ToInt16(str) > 0)
+                        if (temp > 0)
                         {
                             while (str.Length < dot_place + 1) str = str.Insert(0, "0");
                             while (str.Length < digs.DigitNumber) { str = str.Insert(0, " "); }
