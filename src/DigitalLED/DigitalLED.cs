@@ -839,11 +839,12 @@ namespace DigitalLED
         {
             // Paint handlers are raised for a real paint; the setters call this with null.
             if (e != null) base.OnPaint(e);
-            // The text is padded with spaces up to the digit count so that every cell gets drawn,
-            // with unused trailing cells shown fully unlit. A copy is padded, so ShowText reads
-            // back as it was set, and a null text shows every cell unlit.
+            // The text is padded with spaces until, less its points (which join the cell before),
+            // it fills the digit count, so that every cell gets drawn, with unused trailing cells
+            // shown fully unlit. A copy is padded, so ShowText reads back as it was set, and a
+            // null text shows every cell unlit.
             string showText = this.showText ?? "";
-            while (showText.Length < digitNumber)
+            while (showText.Replace(".", "").Length < digitNumber)
             {
                 showText += ' ';
             }

@@ -30,6 +30,9 @@ public class DigitalLEDTests
             // A second point after the last cell has no cell to go in: it is dropped, the first is lit.
             int[] digits = Lit(digs, shot, "1234", Color.Red);
             Assert.True(Lit(digs, shot, "1234..", Color.Red)[3] > digits[3]);
+            // A point takes no cell, so after "8888" the text "1.5" still repaints the fourth cell unlit.
+            Lit(digs, shot, "8888", Color.Red);
+            Assert.Equal(0, Lit(digs, shot, "1.5", Color.Red)[3]);
             digs.LEDOnColor = Color.Lime;
             Assert.Equal(lit[1], Lit(digs, shot, "11  ", Color.Lime)[1]);
             digs.SegmentThick = DigitalLED.DigitalLED.Thickness.Fat;
